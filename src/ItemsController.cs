@@ -399,7 +399,8 @@ public class ItemsController : MonoBehaviour
                 }
                 if (DataBase.boughtItem[item])
                 {
-                    // Same placement and swap rule as item 1, without the index 4 sprite.
+                    // Same placement and swap rule as item 1. Item 1, when swapped out, keeps the
+                    // index 4 sprite.
                     if (slot1 && DataBase.itemSlot2 != item && DataBase.itemSlot3 != item)
                     {
                         imageSlot1.sprite = items[item];
@@ -410,7 +411,7 @@ public class ItemsController : MonoBehaviour
                         imageSlot1.sprite = items[DataBase.itemSlot2];
                         aux = DataBase.itemSlot1;
                         DataBase.itemSlot1 = DataBase.itemSlot2;
-                        imageSlot2.sprite = items[aux];
+                        imageSlot2.sprite = items[aux == 1 && DataBase.level1Win ? 4 : aux];
                         DataBase.itemSlot2 = aux;
                     }
                     if (slot1 && DataBase.itemSlot3 == item)
@@ -418,7 +419,7 @@ public class ItemsController : MonoBehaviour
                         imageSlot1.sprite = items[DataBase.itemSlot3];
                         aux = DataBase.itemSlot1;
                         DataBase.itemSlot1 = DataBase.itemSlot3;
-                        imageSlot3.sprite = items[aux];
+                        imageSlot3.sprite = items[aux == 1 && DataBase.level1Win ? 4 : aux];
                         DataBase.itemSlot3 = aux;
                     }
 
@@ -432,7 +433,7 @@ public class ItemsController : MonoBehaviour
                         imageSlot2.sprite = items[DataBase.itemSlot1];
                         aux = DataBase.itemSlot2;
                         DataBase.itemSlot2 = DataBase.itemSlot1;
-                        imageSlot1.sprite = items[aux];
+                        imageSlot1.sprite = items[aux == 1 && DataBase.level1Win ? 4 : aux];
                         DataBase.itemSlot1 = aux;
                     }
                     if (slot2 && DataBase.itemSlot3 == item)
@@ -440,7 +441,7 @@ public class ItemsController : MonoBehaviour
                         imageSlot2.sprite = items[DataBase.itemSlot3];
                         aux = DataBase.itemSlot2;
                         DataBase.itemSlot2 = DataBase.itemSlot3;
-                        imageSlot3.sprite = items[aux];
+                        imageSlot3.sprite = items[aux == 1 && DataBase.level1Win ? 4 : aux];
                         DataBase.itemSlot3 = aux;
                     }
 
@@ -454,7 +455,7 @@ public class ItemsController : MonoBehaviour
                         imageSlot3.sprite = items[DataBase.itemSlot1];
                         aux = DataBase.itemSlot3;
                         DataBase.itemSlot3 = DataBase.itemSlot1;
-                        imageSlot1.sprite = items[aux];
+                        imageSlot1.sprite = items[aux == 1 && DataBase.level1Win ? 4 : aux];
                         DataBase.itemSlot1 = aux;
                     }
                     if (slot3 && DataBase.itemSlot2 == item)
@@ -462,7 +463,7 @@ public class ItemsController : MonoBehaviour
                         imageSlot3.sprite = items[DataBase.itemSlot2];
                         aux = DataBase.itemSlot3;
                         DataBase.itemSlot3 = DataBase.itemSlot2;
-                        imageSlot2.sprite = items[aux];
+                        imageSlot2.sprite = items[aux == 1 && DataBase.level1Win ? 4 : aux];
                         DataBase.itemSlot2 = aux;
                     }
                 }
@@ -488,7 +489,7 @@ public class ItemsController : MonoBehaviour
                         imageSlot1.sprite = items[DataBase.itemSlot2];
                         aux = DataBase.itemSlot1;
                         DataBase.itemSlot1 = DataBase.itemSlot2;
-                        imageSlot2.sprite = items[aux];
+                        imageSlot2.sprite = items[aux == 1 && DataBase.level1Win ? 4 : aux];
                         DataBase.itemSlot2 = aux;
                     }
                     if (slot1 && DataBase.itemSlot3 == item)
@@ -496,7 +497,7 @@ public class ItemsController : MonoBehaviour
                         imageSlot1.sprite = items[DataBase.itemSlot3];
                         aux = DataBase.itemSlot1;
                         DataBase.itemSlot1 = DataBase.itemSlot3;
-                        imageSlot3.sprite = items[aux];
+                        imageSlot3.sprite = items[aux == 1 && DataBase.level1Win ? 4 : aux];
                         DataBase.itemSlot3 = aux;
                     }
 
@@ -510,7 +511,7 @@ public class ItemsController : MonoBehaviour
                         imageSlot2.sprite = items[DataBase.itemSlot1];
                         aux = DataBase.itemSlot2;
                         DataBase.itemSlot2 = DataBase.itemSlot1;
-                        imageSlot1.sprite = items[aux];
+                        imageSlot1.sprite = items[aux == 1 && DataBase.level1Win ? 4 : aux];
                         DataBase.itemSlot1 = aux;
                     }
                     if (slot2 && DataBase.itemSlot3 == item)
@@ -518,7 +519,7 @@ public class ItemsController : MonoBehaviour
                         imageSlot2.sprite = items[DataBase.itemSlot3];
                         aux = DataBase.itemSlot2;
                         DataBase.itemSlot2 = DataBase.itemSlot3;
-                        imageSlot3.sprite = items[aux];
+                        imageSlot3.sprite = items[aux == 1 && DataBase.level1Win ? 4 : aux];
                         DataBase.itemSlot3 = aux;
                     }
 
@@ -532,7 +533,7 @@ public class ItemsController : MonoBehaviour
                         imageSlot3.sprite = items[DataBase.itemSlot1];
                         aux = DataBase.itemSlot3;
                         DataBase.itemSlot3 = DataBase.itemSlot1;
-                        imageSlot1.sprite = items[aux];
+                        imageSlot1.sprite = items[aux == 1 && DataBase.level1Win ? 4 : aux];
                         DataBase.itemSlot1 = aux;
                     }
                     if (slot3 && DataBase.itemSlot2 == item)
@@ -540,7 +541,7 @@ public class ItemsController : MonoBehaviour
                         imageSlot3.sprite = items[DataBase.itemSlot2];
                         aux = DataBase.itemSlot3;
                         DataBase.itemSlot3 = DataBase.itemSlot2;
-                        imageSlot2.sprite = items[aux];
+                        imageSlot2.sprite = items[aux == 1 && DataBase.level1Win ? 4 : aux];
                         DataBase.itemSlot2 = aux;
                     }
                 }
@@ -566,7 +567,7 @@ public class ItemsController : MonoBehaviour
                         imageSlot1.sprite = items[DataBase.itemSlot2];
                         aux = DataBase.itemSlot1;
                         DataBase.itemSlot1 = DataBase.itemSlot2;
-                        imageSlot2.sprite = items[aux];
+                        imageSlot2.sprite = items[aux == 1 && DataBase.level1Win ? 4 : aux];
                         DataBase.itemSlot2 = aux;
                     }
                     if (slot1 && DataBase.itemSlot3 == item)
@@ -574,7 +575,7 @@ public class ItemsController : MonoBehaviour
                         imageSlot1.sprite = items[DataBase.itemSlot3];
                         aux = DataBase.itemSlot1;
                         DataBase.itemSlot1 = DataBase.itemSlot3;
-                        imageSlot3.sprite = items[aux];
+                        imageSlot3.sprite = items[aux == 1 && DataBase.level1Win ? 4 : aux];
                         DataBase.itemSlot3 = aux;
                     }
 
@@ -588,7 +589,7 @@ public class ItemsController : MonoBehaviour
                         imageSlot2.sprite = items[DataBase.itemSlot1];
                         aux = DataBase.itemSlot2;
                         DataBase.itemSlot2 = DataBase.itemSlot1;
-                        imageSlot1.sprite = items[aux];
+                        imageSlot1.sprite = items[aux == 1 && DataBase.level1Win ? 4 : aux];
                         DataBase.itemSlot1 = aux;
                     }
                     if (slot2 && DataBase.itemSlot3 == item)
@@ -596,7 +597,7 @@ public class ItemsController : MonoBehaviour
                         imageSlot2.sprite = items[DataBase.itemSlot3];
                         aux = DataBase.itemSlot2;
                         DataBase.itemSlot2 = DataBase.itemSlot3;
-                        imageSlot3.sprite = items[aux];
+                        imageSlot3.sprite = items[aux == 1 && DataBase.level1Win ? 4 : aux];
                         DataBase.itemSlot3 = aux;
                     }
 
@@ -610,7 +611,7 @@ public class ItemsController : MonoBehaviour
                         imageSlot3.sprite = items[DataBase.itemSlot1];
                         aux = DataBase.itemSlot3;
                         DataBase.itemSlot3 = DataBase.itemSlot1;
-                        imageSlot1.sprite = items[aux];
+                        imageSlot1.sprite = items[aux == 1 && DataBase.level1Win ? 4 : aux];
                         DataBase.itemSlot1 = aux;
                     }
                     if (slot3 && DataBase.itemSlot2 == item)
@@ -618,7 +619,7 @@ public class ItemsController : MonoBehaviour
                         imageSlot3.sprite = items[DataBase.itemSlot2];
                         aux = DataBase.itemSlot3;
                         DataBase.itemSlot3 = DataBase.itemSlot2;
-                        imageSlot2.sprite = items[aux];
+                        imageSlot2.sprite = items[aux == 1 && DataBase.level1Win ? 4 : aux];
                         DataBase.itemSlot2 = aux;
                     }
                 }

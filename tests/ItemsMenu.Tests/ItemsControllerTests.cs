@@ -101,6 +101,15 @@ public class ItemsControllerTests : IDisposable
         menu.Item(1);
 
         AssertSlots(1, 2, 0);
+
+        // Once level 1 is won, item 1 swapped out by a bought item keeps the index 4 sprite.
+        DataBase.level1Win = true;
+        DataBase.boughtItem[2] = true;
+        menu.Item(2);
+
+        Assert.Equal((2, 1), (DataBase.itemSlot1, DataBase.itemSlot2));
+        Assert.Same(menu.items[2], menu.imageSlot1.sprite);
+        Assert.Same(menu.items[4], menu.imageSlot2.sprite);
     }
 
     [Fact]
